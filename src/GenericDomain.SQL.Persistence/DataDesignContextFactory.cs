@@ -26,7 +26,7 @@ namespace GenericDomain.SQL.Persistence
 
             var connectionString = configuration.GetConnectionString("SqlConnection");
 
-            optionsBuilder.UseSqlServer("Server=203.0.113.10,1433;Database=SampleDb;User Id=app_user;Password=<password>;TrustServerCertificate=True",
+            optionsBuilder.UseSqlServer(connectionString,
                 b => b.MigrationsAssembly("GenericDomain.SQL.Persistence"));
 
             var dbConfig = new DbConfig("dbo");

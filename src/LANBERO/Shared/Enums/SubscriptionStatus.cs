@@ -1,0 +1,8 @@
+namespace LANBERO.Shared.Enums;
+
+public enum SubscriptionStatus
+{
+    Trial,
+    Active,
+    UnSubscribed
+}
