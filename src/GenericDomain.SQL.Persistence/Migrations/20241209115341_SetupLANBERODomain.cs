@@ -10,14 +10,12 @@ namespace GenericDomain.SQL.Persistence.Migrations
     [Migration("20241209115341_SetupLANBERODomain")]
     public partial class SetupLANBERODomain : Migration
     {
-        /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             using var script = typeof(SetupLANBERODomain).Assembly.GetManifestResourceStream(typeof(SetupLANBERODomain).Namespace + ".20241209115341_SetupLANBERODomain.sql");
             migrationBuilder.Sql(new StreamReader(script).ReadToEnd());
         }
 
-        /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.DropForeignKey("FK_Subscriptions_PlanHistory_CurrentPlanHistoryId", "Subscriptions", "dbo");
