@@ -4,7 +4,7 @@ using LANBERO.GenericDomain.Entities;
 
 namespace GenericDomain.SQL.Persistence.Configuration;
 
-public class PatmentItemConfigConfiguration:EntityTypeConfiguration<PaymentItemConfig>
+public class PaymentItemConfigConfiguration:EntityTypeConfiguration<PaymentItemConfig>
 {
     public override void Configure(EntityTypeBuilder<PaymentItemConfig> builder)
     {
