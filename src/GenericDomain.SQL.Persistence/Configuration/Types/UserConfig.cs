@@ -26,7 +26,7 @@ namespace GenericDomain.SQL.Persistence.Configuration
 
             builder.HasIndex(i => i.FirstName);
             builder.HasIndex(i => i.LastName);
-            builder.HasIndex(i => new { FirstName = i.FirstName, LastName = i.LastName });
+            builder.HasIndex(i => new { i.FirstName, i.LastName });
 
             builder.HasOne(o => o.UserAccount)
                 .WithOne(o => o.User)

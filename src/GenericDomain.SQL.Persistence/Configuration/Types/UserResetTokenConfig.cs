@@ -14,7 +14,7 @@ namespace GenericDomain.SQL.Persistence.Configuration
         {
             base.Configure(builder);
 
-            builder.Property(p => p.ResetCode).IsRequired().HasMaxLength(150).IsRequired();
+            builder.Property(p => p.ResetCode).HasMaxLength(150).IsRequired();
             builder.Property(p => p.ExpiresOn).HasColumnType("datetimeoffset(3)");
             builder.HasOne(p => p.User).WithMany(x => x.ResetTokens).HasForeignKey("UserId");
 
